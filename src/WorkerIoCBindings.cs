@@ -20,6 +20,7 @@ namespace GalveVio
             _load = () =>
             {
                 Bind<IFile>().To<File>();
+                Bind<IEndPointDataFile>().To<EndPointDataFile>();
                 Bind<IAppWorkerLauncherApplicationService>().To<AppWorkerLauncherApplicationService>();
                 Bind<IAppWorker>().To<AppWorker>();
                 Bind<IRuntimeDataRepository>().To<RuntimeDataRepository>();
