@@ -82,8 +82,7 @@ namespace GalveVio
             catch (Exception exception)
             {
                 Trace.TraceError(exception.ToString());
-                // The formatted result is discarded, so the master never receives this failure.
-                _logsFormatter.ToXml(exception.ToString(), _ => { });
+                _masterServices.WriteRawOutput(_logsFormatter.ToXml(exception.ToString(), _ => { }));
             }
 
         }
@@ -92,9 +91,9 @@ namespace GalveVio
         {
             try
             {
-                // Formatting must not throw out of the unhandled exception handler; a failure is
-                // only traced.
-                _logsFormatter.ToXml(e.ToString(), _ => { });
+                // Formatting and sending must not throw out of the unhandled exception handler; a
+                // failure is only traced.
+                _masterServices.WriteRawOutput(_logsFormatter.ToXml(e.ExceptionObject.ToString(), _ => { }));
             }
             catch (Exception exception)
             {
