@@ -42,7 +42,7 @@ namespace GalveVio
 
                 Trace.TraceInformation($"Started: {appCode}");
 
-                // Subscribed on every Run call, so repeated runs add duplicate handlers.
+                // Subscribed for this Run only; the finally block unsubscribes it.
                 AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 
                 string runtimeTemplateXml = _runtimeDataRepository.PlainRuntimeTemplate;
@@ -83,6 +83,10 @@ namespace GalveVio
             {
                 Trace.TraceError(exception.ToString());
                 _masterServices.WriteRawOutput(_logsFormatter.ToXml(exception.ToString(), _ => { }));
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.UnhandledException -= CurrentDomain_UnhandledException;
             }
 
         }

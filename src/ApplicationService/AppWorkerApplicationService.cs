@@ -15,7 +15,7 @@ namespace GalveVio.ApplicationService
         public void Run(WorkerBootConfigDto workerBootConfigDto, IMasterServices customMasterServices = null)
         {
 
-            IKernel kernel= new StandardKernel(
+            using IKernel kernel= new StandardKernel(
                 new WorkerIoCBindings(workerBootConfigDto.AppCode, workerBootConfigDto.NoMaster, customMasterServices),
                 new AppServerDomainIoCBindings(),
                 new AppServerInfrastructureIoCBindings(),
