@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using ZalraVoAppBeacon = ZalraVoAppServerInfrastructure;
+using ZalraVoAppServerInfrastructure;
 
 namespace GalveVio.ApplicationService
 {
@@ -10,10 +10,10 @@ namespace GalveVio.ApplicationService
     /// </summary>
     public class AppWorkerLauncherApplicationService : ZalraVoAppServerDomain.IAppWorkerLauncherApplicationService
     {
-        private readonly ZalraVoAppBeacon.IRawOutputSink _rawOutputSink;
+        private readonly IRawOutputSink _rawOutputSink;
 
         public AppWorkerLauncherApplicationService(
-            ZalraVoAppBeacon.IRawOutputSink rawOutputSink)
+            IRawOutputSink rawOutputSink)
         {
             // The worker executable is the assembly holding this code, not the one that started
             // the process.
