@@ -14,12 +14,12 @@ namespace GalveVio.Domain
             string plaintext = null;
 
             // CBC with 128-bit blocks; padding stays at the AesManaged default of PKCS7.
-            using (AesManaged rijndaelManaged = new AesManaged
+            using (AesManaged aesManaged = new AesManaged
             {
                 BlockSize = 128,
                 Mode = CipherMode.CBC
             })
-            using (ICryptoTransform decryptor = rijndaelManaged.CreateDecryptor(Key, IV))
+            using (ICryptoTransform decryptor = aesManaged.CreateDecryptor(Key, IV))
             using (MemoryStream memoryStream = new MemoryStream(cipherText))
             using (CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
             using (StreamReader streamReader = new StreamReader(cryptoStream))
