@@ -23,11 +23,9 @@ namespace GalveVio
                 PlainRuntimeTemplate = file.ReadAllText(runtimePath);
             else
             {
-                string databaseRuntimeTemplate = rawWorkerConfigsRepository
+                PlainRuntimeTemplate = rawWorkerConfigsRepository
                     .GetAppRuntimeXml(appCode, workerBootConfigDto.RuntimeHash)
                     .ToString();
-
-                PlainRuntimeTemplate = databaseRuntimeTemplate;
             }
 
             string configPath = workerBootConfigDto.ConfigHash;

@@ -26,8 +26,7 @@ namespace GalveVio
         public ISecuredAppConfig GetConfig(string appCode, string hash)
         {
             var xml = _rawWorkerConfigsRepository.GetAppConfigXml(appCode, hash);
-            byte[] array = Convert.FromBase64String(_endPointDataFile.EndPointPrivateCertificate);
-            var certificate = new X509Certificate2(array);
+            var certificate = new X509Certificate2(Convert.FromBase64String(_endPointDataFile.EndPointPrivateCertificate));
             return new SecuredAppConfig(xml, certificate);
         }
     }

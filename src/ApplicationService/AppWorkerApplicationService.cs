@@ -23,9 +23,7 @@ namespace GalveVio.ApplicationService
 
 
             // Bound after the modules load, so the DTO is available to every resolved component.
-            var dtoBinding =kernel.Bind<WorkerBootConfigDto>().ToConstant(workerBootConfigDto) ;
-
-            dtoBinding.InSingletonScope();
+            kernel.Bind<WorkerBootConfigDto>().ToConstant(workerBootConfigDto).InSingletonScope();
             // Resolution builds the repositories, which load and decrypt the configuration before
             // Run starts.
             IAppWorker worker = kernel.Get<IAppWorker>();

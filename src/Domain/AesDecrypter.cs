@@ -11,8 +11,6 @@ namespace GalveVio.Domain
         /// </summary>
         public string Decrypt(byte[] cipherText, byte[] Key, byte[] IV)
         {
-            string plaintext = null;
-
             // CBC with 128-bit blocks; padding stays at the AesManaged default of PKCS7.
             using (AesManaged aesManaged = new AesManaged
             {
@@ -23,9 +21,7 @@ namespace GalveVio.Domain
             using (MemoryStream memoryStream = new MemoryStream(cipherText))
             using (CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
             using (StreamReader streamReader = new StreamReader(cryptoStream))
-                plaintext = streamReader.ReadToEnd();
-
-            return plaintext;
+                return streamReader.ReadToEnd();
         }
     }
 }

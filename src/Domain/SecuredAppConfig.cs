@@ -43,8 +43,7 @@ namespace GalveVio.Domain
             byte[] iv = unpack(xBody.Element("InitialData").Value);
 
             var decrypter = new AesDecrypter();
-            var plainText = decrypter.Decrypt(cipherText, key, iv);
-            PlainConfig = plainText;
+            PlainConfig = decrypter.Decrypt(cipherText, key, iv);
         }
 
         public string PlainConfig { get; }
